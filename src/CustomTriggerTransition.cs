@@ -74,7 +74,7 @@ public class CustomTriggerTransition : StateBehaviour
     {
         // The class pointer must be resolved before anything else, because every field and method
         // lookup below takes it as input.
-        Il2CppClassPointerStore<CustomTriggerTransition>.NativeClassPtr = IL2CPP.GetIl2CppClass("MELRERO.StateManagement.Domain.dll", "MELRERO.StateManagement.Domain", "CustomTriggerTransition");
+        Il2CppClassPointerStore<CustomTriggerTransition>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.StateManagement.Domain.dll", "ST.StateManagement.Domain", "CustomTriggerTransition");
         // Runs the native static initializer before any field or method of the class is touched.
         IL2CPP.il2cpp_runtime_class_init(Il2CppClassPointerStore<CustomTriggerTransition>.NativeClassPtr);
         // Fields are resolved by name and methods by metadata token. A rename on the native side
