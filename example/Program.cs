@@ -1,6 +1,10 @@
-// The start: does the host's part and runs each job through the wrappers in src/.
+// The start: does the host's part (what Unity, Arbor and Fungus do) and runs each job through the
+// wrappers in src/.
 using System;
+using Arbor;
+using Fungus;
 using MELRERO.StateManagement.Domain;
+using UnityEngine;
 
 var first = args.Length > 0 ? args[0] : "Open";
 var second = args.Length > 1 ? args[1] : "Close";
@@ -16,3 +20,40 @@ var consumed = new ITriggerMessageStore(store.Pointer).ConsumeTriggerMessage((Pr
 Console.WriteLine($"consume \"{first}\": {consumed}, IsUsed: {firstMessage.IsUsed}");
 Console.WriteLine($"consume \"{first}\" again: {store.ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == first))}");
 Console.WriteLine($"consume \"Never sent\": {store.ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == "Never sent"))}");
+
+Console.WriteLine();
+Console.WriteLine("== Arbor FSM, Fungus block and sender ==");
+var hostStore = new TriggerMessageStore();
+var fsm = new ArborFSM();
+var closed = fsm.CreateState("Closed");
+var opened = fsm.CreateState("Opened");
+var transition = new CustomTriggerTransition
+{
+	triggerMessage = first,
+	stateLink = new StateLink { state = opened },
+	_triggerMessageStore = new ITriggerMessageStore(hostStore.Pointer),
+};
+closed.AddBehaviour(transition);
+var block = new Block();
+var waiting = new SendTriggerMessage { triggerMessage = first, waitTransition = true, _triggerMessageReceiver = new ITriggerMessageReceiver(hostStore.Pointer) };
+var next = new SendTriggerMessage { triggerMessage = second, waitTransition = false, _triggerMessageReceiver = new ITriggerMessageReceiver(hostStore.Pointer) };
+block.AddCommand(waiting);
+block.AddCommand(next);
+var sender = new TriggerMessageSender { _triggerMessageReceiver = new ITriggerMessageReceiver(hostStore.Pointer) };
+transition.Awake();
+Console.WriteLine($"summaries: {waiting.GetSummary()}, {next.GetSummary()}");
+
+sender.SendTriggerMessage("Wave");
+Console.WriteLine("sender sent \"Wave\"");
+RunFrame(1);
+block.StartExecution();
+Console.WriteLine("block started");
+for (var frame = 2; frame <= 4; frame++) RunFrame(frame);
+Console.WriteLine($"store received \"Wave\": {hostStore.ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == "Wave"))}");
+
+void RunFrame(int frame)
+{
+	PlayerLoop.RunFrame();
+	var used = waiting._triggerMessage?.IsUsed.ToString() ?? "not sent";
+	Console.WriteLine($"frame {frame}: FSM in {fsm.currentState.name}, block on {(block.IsExecuting() ? block.ActiveCommand.GetSummary() : "no command")}, \"{first}\" used: {used}");
+}
