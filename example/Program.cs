@@ -4,6 +4,7 @@ using System;
 using Arbor;
 using Fungus;
 using MELRERO.StateManagement.Domain;
+using MELRERO.Times.Components;
 using UnityEngine;
 
 var first = args.Length > 0 ? args[0] : "Open";
@@ -12,10 +13,10 @@ var second = args.Length > 1 ? args[1] : "Close";
 Console.WriteLine("== Trigger message store ==");
 var store = new TriggerMessageStore();
 var receiver = new ITriggerMessageReceiver(store.Pointer);
+store.OnReceivedTrigger.Subscribe(message => Console.WriteLine($"received: {message.Message}"));
 var firstMessage = new TriggerMessage { Message = first };
 store.SendTriggerMessage(firstMessage);
 receiver.SendTriggerMessage(new TriggerMessage { Message = second });
-Console.WriteLine($"sent: {first}, {second}");
 var consumed = new ITriggerMessageStore(store.Pointer).ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == first));
 Console.WriteLine($"consume \"{first}\": {consumed}, IsUsed: {firstMessage.IsUsed}");
 Console.WriteLine($"consume \"{first}\" again: {store.ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == first))}");
@@ -50,6 +51,35 @@ block.StartExecution();
 Console.WriteLine("block started");
 for (var frame = 2; frame <= 4; frame++) RunFrame(frame);
 Console.WriteLine($"store received \"Wave\": {hostStore.ConsumeTriggerMessage((Predicate<TriggerMessage>)(x => x.Message == "Wave"))}");
+
+Console.WriteLine();
+Console.WriteLine("== Arbor FSM with TriggerTransitionWithAnimation ==");
+var animationStore = new TriggerMessageStore();
+var timer = new NormalizedTimer { normalizedTimePerFrame = 0.125f };
+var animated = new ArborFSM();
+var idle = animated.CreateState("Idle");
+var walk = animated.CreateState("Walk");
+var withAnimation = new TriggerTransitionWithAnimation
+{
+	triggerMessage = first,
+	stateLink = new StateLink { state = walk },
+	normalizedTransitionTime = 0.5f,
+	_animationClipClock = timer,
+	_normalizedTimer = timer,
+	_triggerMessageStore = new ITriggerMessageStore(animationStore.Pointer),
+};
+idle.AddBehaviour(withAnimation);
+withAnimation.Awake();
+for (var frame = 1; frame <= 10; frame++)
+{
+	if (frame == 3)
+	{
+		animationStore.SendTriggerMessage(new TriggerMessage { Message = first });
+		Console.WriteLine($"sent \"{first}\" in the loop");
+	}
+	PlayerLoop.RunFrame();
+	Console.WriteLine($"frame {frame}: normalized time {timer.NormalizedTime:0.000}, loop end: {withAnimation._canTransition}, triggered: {withAnimation._isTriggered}, FSM in {animated.currentState.name}");
+}
 
 void RunFrame(int frame)
 {

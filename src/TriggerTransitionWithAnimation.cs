@@ -62,5 +62,41 @@ namespace MELRERO.StateManagement.Domain
 		/// アニメーション再生時刻
 		/// </summary>
 		public float _curNormalizedTime;
+
+		/// <summary>
+		/// triggerMessageを受け取ったらトリガーをオンにする
+		/// </summary>
+		public void Awake()
+		{
+			_triggerMessageStore.OnReceivedTrigger.Subscribe(t =>
+			{
+				if (t.Message == triggerMessage)
+				{
+					_isTriggered = true;
+				}
+			});
+		}
+
+		/// <summary>
+		/// 再生時刻を読み、ループの終端でトリガーがオンならTriggerMessageを使ってStateLinkへ遷移する
+		/// </summary>
+		public override void OnStateUpdate()
+		{
+			_beforeNormalizedTime = _curNormalizedTime;
+			_curNormalizedTime = _animationClipClock.NormalizedTime;
+			// 正規化時刻が戻ったらループの終端に達している
+			_canTransition = _curNormalizedTime < _beforeNormalizedTime;
+			if (!_isTriggered || !_canTransition)
+			{
+				return;
+			}
+			_isTriggered = false;
+			if (_triggerMessageStore.ConsumeTriggerMessage(new System.Predicate<TriggerMessage>(x => x.Message == triggerMessage)))
+			{
+				// 遷移先アニメーションをnormalizedTransitionTimeから再生する
+				_normalizedTimer.NormalizedTime = normalizedTransitionTime;
+				Transition(stateLink);
+			}
+		}
 	}
 }
