@@ -117,7 +117,6 @@ namespace Il2CppInterop.Runtime
 			null => 0,
 			bool b => b ? 1 : 0,
 			int i => i,
-			float f => BitConverter.SingleToInt32Bits(f),
 			_ when value.GetType().IsValueType => 0,
 			_ => BlockOf(value),
 		};
@@ -125,7 +124,6 @@ namespace Il2CppInterop.Runtime
 		static object Decode(long word, Type type) =>
 			type == typeof(bool) ? (byte)word != 0
 			: type == typeof(int) ? (int)word
-			: type == typeof(float) ? BitConverter.Int32BitsToSingle((int)word)
 			: ObjectAt((IntPtr)word);
 
 		/// <summary>A word that differs from the one last exchanged was written by a wrapper and goes to the field; otherwise the field goes to the word.</summary>
