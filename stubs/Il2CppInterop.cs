@@ -134,7 +134,7 @@ namespace Il2CppInterop.Runtime
 				var field = shadow.Fields[i];
 				var word = (long*)shadow.Block + 1 + i;
 				if (*word != shadow.Words[i]) field.SetValue(shadow.Target, Decode(*word, field.FieldType));
-				else if (!field.FieldType.IsValueType || field.FieldType.IsPrimitive) *word = Encode(field.GetValue(shadow.Target));
+				else *word = Encode(field.GetValue(shadow.Target));
 				shadow.Words[i] = *word;
 			}
 		}
