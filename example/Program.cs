@@ -77,8 +77,10 @@ for (var frame = 1; frame <= 10; frame++)
 		animationStore.SendTriggerMessage(new TriggerMessage { Message = first });
 		Console.WriteLine($"sent \"{first}\" in the loop");
 	}
+	var updated = animated.currentState == idle;
 	PlayerLoop.RunFrame();
-	Console.WriteLine($"frame {frame}: normalized time {timer.NormalizedTime:0.000}, loop end: {withAnimation._canTransition}, triggered: {withAnimation._isTriggered}, FSM in {animated.currentState.name}");
+	var behaviour = updated ? $"loop end: {withAnimation._canTransition}, triggered: {withAnimation._isTriggered}, " : "";
+	Console.WriteLine($"frame {frame}: normalized time {timer.NormalizedTime:0.000}, {behaviour}FSM in {animated.currentState.name}");
 }
 
 void RunFrame(int frame)
