@@ -1,7 +1,7 @@
 // Stand-in for Il2CppInterop (Common and Runtime) and the IL2CPP runtime under it. It runs the classes
 // of a native image, an assembly that GetIl2CppClass loads, on .NET: a native object is a block of
 // unmanaged memory whose word 0 names the managed object, and whose words 1..n shadow the instance
-// fields that native-image classes declare. See ../shared/DESIGN.md.
+// fields that native-image classes declare.
 using System;
 using System.Collections.Generic;
 using System.Linq;
