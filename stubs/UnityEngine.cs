@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using Cysharp.Threading.Tasks;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
@@ -22,9 +23,20 @@ namespace UnityEngine
 
 	public static class PlayerLoop
 	{
-		/// <summary>Runs one frame: every script's Update in the order the scripts were made (Arbor's state machines among them), then UniTask's waits.</summary>
+		/// <summary>Unity's main-thread context: what async code posts to it, such as an async void method's exception, runs in the frame.</summary>
+		sealed class MainThreadContext : SynchronizationContext
+		{
+			internal readonly Queue<(SendOrPostCallback Callback, object State)> Posted = new();
+
+			public override void Post(SendOrPostCallback d, object state) => Posted.Enqueue((d, state));
+		}
+
+		static readonly MainThreadContext s_Context = new();
+
+		/// <summary>Runs one frame: every script's Update in the order the scripts were made (Arbor's state machines among them), then UniTask's waits, then the work posted to the main thread.</summary>
 		public static void RunFrame()
 		{
+			SynchronizationContext.SetSynchronizationContext(s_Context);
 			IL2CPP.ExchangeAll();
 			foreach (var behaviour in MonoBehaviour.s_Behaviours.ToArray())
 			{
@@ -32,6 +44,7 @@ namespace UnityEngine
 					?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}
 			UniTask.RunWaits();
+			while (s_Context.Posted.TryDequeue(out var posted)) posted.Callback(posted.State);
 			IL2CPP.ExchangeAll();
 		}
 	}

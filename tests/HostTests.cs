@@ -62,6 +62,16 @@ public class HostTests
 		Assert.False(first._triggerMessage.IsUsed);
 	}
 
+	[Fact]
+	public void SendTriggerMessage_WithoutAReceiverFailsInItsFrame()
+	{
+		var block = new Block();
+		block.AddCommand(new SendTriggerMessage { triggerMessage = "Open" });
+		block.StartExecution();
+
+		Assert.Throws<NullReferenceException>(() => PlayerLoop.RunFrame());
+	}
+
 	(ArborFSM, State, State, CustomTriggerTransition) AwakeTransition()
 	{
 		var fsm = new ArborFSM();
