@@ -10,60 +10,57 @@ public class CustomTriggerTransition : StateBehaviour
     [CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 903937, XrefRangeEnd = 903950, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe void Awake()
     {
-        IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr intPtr2 = default(IntPtr);
-        IntPtr intPtr3 = default(IntPtr);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr exc;
         // Awake is private and not virtual, so the stored method pointer is invoked directly
         // without virtual lookup.
-        IntPtr intPtr4 = IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr3.ToPointer(), out intPtr2);
+        IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
         // A native exception comes back through the out pointer and is rethrown here as a managed
         // exception.
-        Il2CppException.RaiseExceptionIfNecessary(intPtr2);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     [CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 903950, XrefRangeEnd = 903960, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public override unsafe void OnStateUpdate()
     {
-        IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr intPtr2 = default(IntPtr);
-        IntPtr intPtr3 = default(IntPtr);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr exc;
         // The method is looked up through the object's virtual table, so an override in a native
         // subclass runs instead of this class's own body.
-        IntPtr intPtr4 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CustomTriggerTransition.NativeMethodInfoPtr_OnStateUpdate_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr3.ToPointer(), out intPtr2);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr2);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), CustomTriggerTransition.NativeMethodInfoPtr_OnStateUpdate_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     [CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe CustomTriggerTransition() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CustomTriggerTransition>.NativeClassPtr))
     {
-        IntPtr intPtr = default(IntPtr);
-        IntPtr intPtr2 = default(IntPtr);
-        IntPtr value = IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2.ToPointer(), out intPtr);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        IntPtr exc;
+        IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     [CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 903960, XrefRangeEnd = 903961, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe void _Awake_b__4_0(TriggerMessage t)
     {
-        IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr intPtr2 = default(IntPtr);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr exc;
         // The argument array has one slot holding the object pointer. A null message is passed as
         // a zero pointer rather than throwing.
-        IntPtr* ptr = stackalloc IntPtr[(int)(UIntPtr)1];
+        IntPtr* ptr = stackalloc IntPtr[1];
         *ptr = IL2CPP.Il2CppObjectBaseToPtr(t);
-        IntPtr value = IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__Awake_b__4_0_Private_Void_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr2);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr2);
+        IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__Awake_b__4_0_Private_Void_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     [CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 903961, XrefRangeEnd = 903963, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
     public unsafe bool _OnStateUpdate_b__5_0(TriggerMessage x)
     {
-        IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr intPtr2 = default(IntPtr);
-        IntPtr* ptr = stackalloc IntPtr[(int)(UIntPtr)1];
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr exc;
+        IntPtr* ptr = stackalloc IntPtr[1];
         *ptr = IL2CPP.Il2CppObjectBaseToPtr(x);
-        IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__OnStateUpdate_b__5_0_Private_Boolean_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr2);
-        Il2CppException.RaiseExceptionIfNecessary(intPtr2);
+        IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(CustomTriggerTransition.NativeMethodInfoPtr__OnStateUpdate_b__5_0_Private_Boolean_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
         // The runtime returns value types boxed, so the bool result is read from the unboxed
         // object. The exception check above must come first, because a failed call leaves nothing
         // to unbox.
@@ -106,7 +103,6 @@ public class CustomTriggerTransition : StateBehaviour
         set
         {
             IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr2 = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr_triggerMessage));
             // The write barrier tells the native garbage collector about the new reference. A
             // plain pointer store could leave the referenced object unseen by the collector.
             IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr_triggerMessage)), IL2CPP.ManagedStringToIl2Cpp(value));
@@ -136,7 +132,6 @@ public class CustomTriggerTransition : StateBehaviour
         set
         {
             IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr2 = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr_stateLink));
             IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr_stateLink)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
@@ -177,7 +172,6 @@ public class CustomTriggerTransition : StateBehaviour
         set
         {
             IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr2 = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr__triggerMessageStore));
             IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CustomTriggerTransition.NativeFieldInfoPtr__triggerMessageStore)), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
