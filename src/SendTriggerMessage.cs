@@ -38,15 +38,14 @@ namespace MELRERO.StateManagement.Domain
 		public override unsafe void OnEnter()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr zero = IntPtr.Zero;
+			IntPtr exc;
 			// A null argument array, because the native method takes no parameters.
-			void** ptr = null;
 			// Resolved through the virtual table, so a native override of OnEnter in a subclass is
 			// the one that runs.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), SendTriggerMessage.NativeMethodInfoPtr_OnEnter_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out zero);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), SendTriggerMessage.NativeMethodInfoPtr_OnEnter_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 			// A native exception comes back through the out value. It is raised here as a managed
 			// exception, so a failure is not lost.
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
 		[CallerCount(1)]
@@ -54,12 +53,11 @@ namespace MELRERO.StateManagement.Domain
 		public unsafe UniTask WaitTransition()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr zero = IntPtr.Zero;
-			void** ptr = null;
+			IntPtr exc;
 			// Called directly by method pointer with no virtual lookup, so only this class's own
 			// version ever runs.
-			IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr_WaitTransition_Private_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out zero);
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr_WaitTransition_Private_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// Wraps the returned native task. Awaiting it waits for the native work to finish; the
 			// call returning does not mean the work is done.
 			return new UniTask(ptr2);
@@ -70,10 +68,9 @@ namespace MELRERO.StateManagement.Domain
 		public unsafe override string GetSummary()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr zero = IntPtr.Zero;
-			void** ptr = null;
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), SendTriggerMessage.NativeMethodInfoPtr_GetSummary_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out zero);
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			IntPtr exc;
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), SendTriggerMessage.NativeMethodInfoPtr_GetSummary_Public_Virtual_String_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The native string is turned into a managed string before it is returned.
 			return IL2CPP.Il2CppStringToManaged(intPtr);
 		}
@@ -82,10 +79,9 @@ namespace MELRERO.StateManagement.Domain
 		[CachedScanResults(RefRangeStart = 59134, RefRangeEnd = 59162, XrefRangeStart = 59134, XrefRangeEnd = 59162, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe SendTriggerMessage() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SendTriggerMessage>.NativeClassPtr))
 		{
-			IntPtr zero = IntPtr.Zero;
-			void** ptr = null;
-			IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out zero);
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			IntPtr exc;
+			IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
 		/// <summary>
@@ -96,10 +92,9 @@ namespace MELRERO.StateManagement.Domain
 		public unsafe bool _WaitTransition_b__5_0()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr zero = IntPtr.Zero;
-			void** ptr = null;
-			IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr__WaitTransition_b__5_0_Private_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, out zero);
-			Il2CppException.RaiseExceptionIfNecessary(zero);
+			IntPtr exc;
+			IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(SendTriggerMessage.NativeMethodInfoPtr__WaitTransition_b__5_0_Private_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The native result comes back boxed and is unboxed to read the bool.
 			return *(bool*)IL2CPP.il2cpp_object_unbox(ptr2);
 		}
@@ -218,12 +213,11 @@ namespace MELRERO.StateManagement.Domain
 			public unsafe void MoveNext()
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr zero = IntPtr.Zero;
-				void** ptr = null;
+				IntPtr exc;
 				// Passes the unboxed address, so the native method works on the struct's own data
 				// and not on the box header.
-				IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._OnEnter_d__4.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out zero);
-				Il2CppException.RaiseExceptionIfNecessary(zero);
+				IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._OnEnter_d__4.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
 
 			[CallerCount(0)]
@@ -231,13 +225,13 @@ namespace MELRERO.StateManagement.Domain
 			public unsafe void SetStateMachine(IAsyncStateMachine stateMachine)
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr zero = IntPtr.Zero;
+				IntPtr exc;
 				// A one-slot argument array holding the native pointer of the state machine being
 				// passed in.
 				void** ptr = stackalloc void*[1];
 				*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
-				IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._OnEnter_d__4.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out zero);
-				Il2CppException.RaiseExceptionIfNecessary(zero);
+				IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._OnEnter_d__4.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
 
 			static _OnEnter_d__4()
@@ -333,12 +327,11 @@ namespace MELRERO.StateManagement.Domain
 			public unsafe void MoveNext()
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr zero = IntPtr.Zero;
-				void** ptr = null;
+				IntPtr exc;
 				// Passes the unboxed address, as in OnEnter's state machine, so MoveNext updates
 				// the struct in place.
-				IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._WaitTransition_d__5.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out zero);
-				Il2CppException.RaiseExceptionIfNecessary(zero);
+				IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._WaitTransition_d__5.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
 
 			[CallerCount(0)]
@@ -346,12 +339,12 @@ namespace MELRERO.StateManagement.Domain
 			public unsafe void SetStateMachine(IAsyncStateMachine stateMachine)
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr zero = IntPtr.Zero;
+				IntPtr exc;
 				// A one-slot argument array carrying the native pointer of the state machine.
 				void** ptr = stackalloc void*[1];
 				*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
-				IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._WaitTransition_d__5.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out zero);
-				Il2CppException.RaiseExceptionIfNecessary(zero);
+				IL2CPP.il2cpp_runtime_invoke(MELRERO.StateManagement.Domain.SendTriggerMessage._WaitTransition_d__5.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, out exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
 
 			static _WaitTransition_d__5()
