@@ -16,12 +16,12 @@ public class ITriggerMessageReceiver : Il2CppObjectBase
     [Il2CppInterop.Common.Attributes.CallerCount(0)]
     public virtual unsafe void SendTriggerMessage(TriggerMessage triggerMessage)
     {
-		var __thiz = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		var __argArray = stackalloc IntPtr [1];
 		__argArray[0] = IL2CPP.Il2CppObjectBaseToPtr(triggerMessage);
 		// The method is resolved virtually on the actual native object, so the receiver's own
 		// implementation runs, not the abstract slot.
-		var __returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SendTriggerMessage_Public_Abstract_Virtual_New_Void_TriggerMessage_0),
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_SendTriggerMessage_Public_Abstract_Virtual_New_Void_TriggerMessage_0),
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this),
 			(void**) __argArray, out var __exception);
 		// A native exception is rethrown here as a managed one rather than being silently dropped.

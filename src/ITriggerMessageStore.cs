@@ -20,12 +20,11 @@ public class ITriggerMessageStore : Il2CppObjectBase
         [Il2CppInterop.Common.Attributes.CallerCount(0)]
         get
         {
-			var __thiz = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The getter takes no arguments, so a null argument array is passed.
-			var __argArray = (IntPtr*) 0;
 			var __returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_OnReceivedTrigger_Public_Abstract_Virtual_New_get_IObservable_1_TriggerMessage_0),
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this),
-				(void**) __argArray, out var __exception);
+				null, out var __exception);
 			Il2CppException.RaiseExceptionIfNecessary(__exception);
 
 			// A null native result maps to null instead of a wrapper around a zero pointer.
@@ -36,7 +35,7 @@ public class ITriggerMessageStore : Il2CppObjectBase
     [Il2CppInterop.Common.Attributes.CallerCount(0)]
     public virtual unsafe bool ConsumeTriggerMessage(Il2CppSystem.Predicate<TriggerMessage> predicate)
     {
-        var __thiz = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		var __argArray = stackalloc IntPtr [1];
 		// A null predicate is passed on as a zero pointer; how it is handled is up to the native
 		// implementation.

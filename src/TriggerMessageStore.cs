@@ -99,17 +99,15 @@ public class TriggerMessageStore : Il2CppSystem.Object
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The getter takes no arguments, so a null argument array is passed.
-			void* obj = null;
 			IntPtr exc;
-			IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_OnReceivedTrigger_Public_Virtual_Final_New_get_IObservable_1_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)obj, out exc);
+			IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_OnReceivedTrigger_Public_Virtual_Final_New_get_IObservable_1_TriggerMessage_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			IntPtr intPtr = ptr;
 			Il2CppSystem.IObservable<TriggerMessage> result;
 			// A null observable from the native side comes back as null, so callers must check it
 			// before subscribing.
 			if (ptr != IntPtr.Zero)
 			{
-				result = new Il2CppSystem.IObservable<TriggerMessage>(intPtr);
+				result = new Il2CppSystem.IObservable<TriggerMessage>(ptr);
 				return result;
 			}
 			result = null;
